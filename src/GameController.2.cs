@@ -250,8 +250,8 @@ public partial class GameController : MonoBehaviour
         preferencesInitialization();
         preferencesLoading();
 
-        // Keeps a single controller across scene loads. A second copy destroys itself, but the
-        // calls below still run on it during this Awake.
+        // Keeps a single controller across scene loads. A World loaded again brings a new copy,
+        // drawn from the saves; it replaces the kept one, whose screen went with the old World.
         if (instance == null)
         {
             instance = this;
@@ -260,9 +260,10 @@ public partial class GameController : MonoBehaviour
         }
         else if (instance != this)
         {
-            Destroy(gameObject);
-            // Distruzione di nuovo Game Controller
-            Debug.Log(debugNumber() + "GAME CONTROLLER: Distruzione del nuovo Game Controller, mantengo il vecchio");
+            Destroy(instance.gameObject);
+            instance = this;
+            // Distruzione del vecchio Game Controller
+            Debug.Log(debugNumber() + "GAME CONTROLLER: Distruzione del vecchio Game Controller, mantengo il nuovo");
         }
         DontDestroyOnLoad(gameObject);
         

@@ -759,6 +759,18 @@ public partial class GameController : MonoBehaviour
         }
 
 
+        // Stato dei personaggi letto dallo shop (Shop.Start): 1 = acquistabile, 0 = bottone disattivato
+        if (!PlayerPrefs.HasKey("CharactersArray"))
+        {
+            for (int i = 0; i < numberOfCharacters; i++)
+            {
+                charactersArray[i] = 1;
+            }
+            PlayerPrefs.SetInt("CharactersArray", 0);
+            PlayerPrefsX.SetIntArray("Characters", charactersArray);
+            Debug.Log("Array Characters SOVRASCRITTO");
+        }
+
         //PLAYER PREFERENCES
         if (!PlayerPrefs.HasKey("Audio"))
         {

@@ -94,6 +94,14 @@ namespace UnityEngine
             return null;
         }
 
+        /// <summary>The components the object has, none added.</summary>
+        public T[] GetComponents<T>()
+        {
+            List<T> found = new List<T>();
+            foreach (Component c in components) if (c is T t && !c.destroyed) found.Add(t);
+            return found.ToArray();
+        }
+
         public T GetComponentInChildren<T>()
         {
             foreach (Component c in components) if (c is T && !c.destroyed) return (T)(object)c;
