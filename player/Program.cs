@@ -96,9 +96,10 @@ public static class Player
         foreach (Component c in targets)
         {
             MethodInfo m = c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
-                .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+                .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length + x.GetParameters().Count(p => p.ParameterType == typeof(PointerEventData)));
             if (m == null) continue;
-            object[] values = m.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+            Queue<string> given = new Queue<string>(args);
+            object[] values = m.GetParameters().Select(p => p.ParameterType == typeof(PointerEventData) ? new PointerEventData() : Convert.ChangeType(given.Dequeue(), p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
             try { m.Invoke(c, values); }
             catch (TargetInvocationException e) { Engine.Errors.Add(e.InnerException); output.WriteLine(method + ": " + e.InnerException); }
             return;
