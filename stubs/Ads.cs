@@ -37,14 +37,14 @@ namespace Heyzap
     public static class HZVideoAd
     {
         public static void Fetch() { HeyzapAds.Ask("HZVideoAd.Fetch"); }
-        public static bool IsAvailable() { return HeyzapAds.AdsReadyForTest; }
+        public static bool IsAvailable() { HeyzapAds.Ask("HZVideoAd.IsAvailable"); return HeyzapAds.AdsReadyForTest; }
         public static void Show() { HeyzapAds.Ask("HZVideoAd.Show"); }
     }
 
     public static class HZIncentivizedAd
     {
         public static void Fetch() { HeyzapAds.Ask("HZIncentivizedAd.Fetch"); }
-        public static bool IsAvailable() { return HeyzapAds.AdsReadyForTest; }
+        public static bool IsAvailable() { HeyzapAds.Ask("HZIncentivizedAd.IsAvailable"); return HeyzapAds.AdsReadyForTest; }
         public static void Show() { HeyzapAds.Ask("HZIncentivizedAd.Show"); }
     }
 
