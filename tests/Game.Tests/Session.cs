@@ -16,7 +16,7 @@ static class Session
         Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", PrefsFile);
         File.Delete(PrefsFile);
         Console.SetOut(TextWriter.Null);
-        Engine.Reset();
+        NewProcess();
         Heyzap.HeyzapAds.Requests.Clear();
         Heyzap.HeyzapAds.AdsReadyForTest = false;
         Player.Start();
@@ -33,9 +33,16 @@ static class Session
     public static void Restart()
     {
         Do("quit");
-        Engine.Reset();
+        NewProcess();
         PlayerPrefs.Load();
         Player.Start();
+    }
+
+    // A new start of the program: no objects, no text set chosen yet.
+    static void NewProcess()
+    {
+        Engine.Reset();
+        typeof(Language).GetField("currentLang", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
     }
 
     public static string Do(params string[] commands)
