@@ -42,11 +42,11 @@ public static class Player
                 foreach (IPointerDownHandler h in target.GetComponentsOf<IPointerDownHandler>()) h.OnPointerDown(data);
                 foreach (IPointerUpHandler h in target.GetComponentsOf<IPointerUpHandler>()) h.OnPointerUp(data);
                 foreach (IPointerClickHandler h in target.GetComponentsOf<IPointerClickHandler>()) h.OnPointerClick(data);
-                Engine.Frame();
+                Step();
                 return true;
             case "call" when target != null && words.Length > 2:
                 Call(target, words[2], words.Skip(3).ToArray(), output);
-                Engine.Frame();
+                Step();
                 return true;
             case "tap":
             case "call":
@@ -54,11 +54,11 @@ public static class Player
                 return true;
             case "press":
                 Input.Press(words.Length > 2 ? new Vector3(Number(words[1]), Number(words[2]), 0) : Input.mousePosition);
-                Engine.Frame();
+                Step();
                 return true;
             case "release":
                 Input.Release();
-                Engine.Frame();
+                Step();
                 return true;
             case "wait":
                 Engine.Run(words.Length > 1 ? Number(words[1]) : 1);
@@ -73,6 +73,14 @@ public static class Player
                 output.WriteLine("unknown command: " + words[0]);
                 return true;
         }
+    }
+
+    // One frame; when it loaded a scene, one more, so that the new scene has started as on screen.
+    static void Step()
+    {
+        int loads = Engine.SceneLoads;
+        Engine.Frame();
+        if (Engine.SceneLoads != loads) Engine.Frame();
     }
 
     static float Number(string word) { return float.Parse(word, CultureInfo.InvariantCulture); }

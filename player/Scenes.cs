@@ -83,11 +83,12 @@ public static partial class Scenes
         audio.sounds = SoundNames.Select(n => new Sound { name = n, clip = (AudioClip)Blank(typeof(AudioClip), n), volume = 1, pitch = 1, loop = n == "MAP_idle" || n == "MG_idle" || n == "MG_complete" }).ToArray();
     }
 
-    static void Camera()
+    static GameObject Camera()
     {
         GameObject camera = Make("Main Camera", null);
         camera.tag = "MainCamera";
         camera.AddComponent<Camera>();
+        return camera;
     }
 
     static void Home()

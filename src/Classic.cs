@@ -751,8 +751,8 @@ public class Classic : MonoBehaviour
                 return 6;
             case 75:
                 Obs1 = "F3";
-                Obs2 = "K1";
-                Obs3 = "K2";
+                Obs2 = "D2";
+                Obs3 = "B2";
                 Obs4 = "F2";
                 Obs5 = "K2";
                 Obs6 = "K1";

@@ -111,6 +111,8 @@ public class Complete : MonoBehaviour
         GameController.instance.updateButtonState(GameController.instance.getCurrentGameMode(), currentLevel, nextLevel);
         Debug.Log(GameController.instance.debugNumber() + "COMPLETE: Scena fra il livello " + currentLevel + " e " + nextLevel);
 
+        startNotification();
+
         // CONTROLLO SE 1 DEI 3 ORDINI E' STATO COMPLETATO
         bool trovato = false;
         // Shows the first order for this mode that the player's level has unlocked; the loop stops
@@ -161,7 +163,7 @@ public class Complete : MonoBehaviour
         {
             // Lights the market notification if any full slot has had at least its production time
             // elapse away from the map.
-            if (GameController.instance.Time_Away_From_Map >= GameController.instance.MARKET_Production_Time[i] && GameController.instance.MARKET_Full_Slot[i])
+            if (GameController.instance.loadInt("time_away_from_map") >= GameController.instance.MARKET_Production_Time[i] && GameController.instance.MARKET_Full_Slot[i])
             {
                 trovato = true;
                 Notification[0].gameObject.SetActive(true);

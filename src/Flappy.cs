@@ -975,7 +975,7 @@ public class Flappy : MonoBehaviour
             case 96:
                 Obs1 = "PC4";
                 Obs2 = "PJ3";
-                Obs3 = "CP2";
+                Obs3 = "PC2";
                 Obs4 = "PI1";
                 Obs5 = "PL2";
                 Obs6 = "PB4";
@@ -1493,8 +1493,8 @@ public class Flappy : MonoBehaviour
                 return 6;
             case 175:
                 Obs1 = "MF3";
-                Obs2 = "MK1";
-                Obs3 = "MK2";
+                Obs2 = "MD2";
+                Obs3 = "MB2";
                 Obs4 = "MF2";
                 Obs5 = "MK2";
                 Obs6 = "MK1";
@@ -1677,7 +1677,7 @@ public class Flappy : MonoBehaviour
             case 196:
                 Obs1 = "MC4";
                 Obs2 = "MJ3";
-                Obs3 = "MP2";
+                Obs3 = "MC2";
                 Obs4 = "MI1";
                 Obs5 = "ML2";
                 Obs6 = "MB4";
@@ -2194,8 +2194,8 @@ public class Flappy : MonoBehaviour
                 return 6;
             case 275:
                 Obs1 = "EF3";
-                Obs2 = "EK1";
-                Obs3 = "EK2";
+                Obs2 = "ED2";
+                Obs3 = "EB2";
                 Obs4 = "EF2";
                 Obs5 = "EK2";
                 Obs6 = "EK1";
@@ -2378,7 +2378,7 @@ public class Flappy : MonoBehaviour
             case 296:
                 Obs1 = "EC4";
                 Obs2 = "EJ3";
-                Obs3 = "EP2";
+                Obs3 = "EC2";
                 Obs4 = "EI1";
                 Obs5 = "EL2";
                 Obs6 = "EB4";

@@ -102,7 +102,7 @@ public class GameOver : MonoBehaviour {
         // notification and its sound, so the sound plays at most once.
         for (int i = 0; i < GameController.instance.Market_Slots.Length && slotLogic == false; i++)
         {
-            if (GameController.instance.Time_Away_From_Map >= GameController.instance.MARKET_Production_Time[i] && GameController.instance.MARKET_Full_Slot[i] == true)
+            if (GameController.instance.loadInt("time_away_from_map") >= GameController.instance.MARKET_Production_Time[i] && GameController.instance.MARKET_Full_Slot[i] == true)
             {
                 slotLogic = true;
                 Notification[0].gameObject.SetActive(true);

@@ -92,6 +92,8 @@ public class LoadSceneOnClick : MonoBehaviour, IPointerDownHandler, IPointerClic
         // scene reload.
         GameController.instance.PANEL_TO_OPEN = panelToOpen;
         GameController.instance.save("panelToOpen", panelToOpen);
+        // Una pausa ancora attiva finisce qui, altrimenti la mappa resterebbe ferma
+        if (Time.timeScale == 0) GameController.instance.setPause();
         SceneManager.LoadScene("World");
         Debug.Log(GameController.instance.debugNumber() + "LOAD SCENE ON CLICK: Apro World con il pannello " + panelToOpen);
     }

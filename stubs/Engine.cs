@@ -32,6 +32,7 @@ namespace UnityEngine
         public static readonly List<Exception> Errors = new List<Exception>();
         public static string ActiveScene { get; private set; } = "";
         public static int FrameCount { get; private set; }
+        public static int SceneLoads { get; private set; }
 
         public static void RegisterScene(string name, Action setUp) { scenes[name] = setUp; }
 
@@ -51,6 +52,7 @@ namespace UnityEngine
             if (!scenes.TryGetValue(name, out Action setUp)) throw new ArgumentException("Scene '" + name + "' is not in the build");
             foreach (GameObject go in roots.ToList()) if (!go.keepOnLoad) DestroyNow(go);
             ActiveScene = name;
+            SceneLoads++;
             List<GameObject> before = roots.ToList();
             loading = true;
             try { setUp(); } finally { loading = false; }

@@ -144,8 +144,18 @@ namespace UnityEngine
                 // Caso nÂ°2 SWIPE
                 else if (PlayerMovement.Swipe)
                 {
-                    // Funzione da swipe
-					Debug.Log("Swipe");
+                    // Funzione da swipe: il rilevatore Swipe sul player segnala lo swipe del frame
+                    Swipe swipe = GetComponent<Swipe>();
+                    if (swipe.SwipeUp || swipe.SwipeDown || swipe.SwipeLeft || swipe.SwipeRight)
+                    {
+                        anim.SetTrigger("Move");
+                        if (JumpTemp != NumberOfJump)
+                        {
+                            JumpTemp++;
+                            rb2d.velocity = Vector2.zero;
+                            rb2d.AddForce(new Vector2(XForce, YForce));
+                        }
+                    }
                 }
                 // Caso nÂ°3 PRESS
                 else if (PlayerMovement.Press)
@@ -186,8 +196,8 @@ namespace UnityEngine
                 }
                 anim.SetTrigger("Die");
                 // Stars were already saved when Dead was set, so this path only plays effects and
-                // changes scene.
-                SceneManager.LoadScene("GameOver");
+                // changes scene, through the controller that counts the game overs.
+                GameController.instance.GameOver();
                 
             }
 
