@@ -209,22 +209,8 @@ public static partial class Scenes
 
         // Mercato: one card per product ("Prodotto-ID") whose produce button carries the
         // MarketManager, and three production slots whose ready frame collects.
-        gc.Market_Products = Products.Select(id =>
-        {
-            GameObject product = Make("Prodotto-" + id, ui[1]);
-            MarketManager produce = Script<MarketManager>(Make("Produci-" + id, product.transform.GetChild(2)));
-            produce.Metodo = "Produce";
-            produce.ID = id;
-            return product;
-        }).ToArray();
-        gc.Market_Slots = Enumerable.Range(0, 3).Select(z =>
-        {
-            GameObject slot = Make("Slot_Mercato-" + z, ui[1]);
-            MarketManager collect = Script<MarketManager>(Make("Raccogli-" + z, slot.transform.GetChild(0)));
-            collect.Metodo = "GetProduct";
-            collect.ID = z;
-            return slot;
-        }).ToArray();
+        gc.Market_Products = Products.Select(id => Market("Prodotto-", "Produci-", id, 2, "Produce", ui[1])).ToArray();
+        gc.Market_Slots = Enumerable.Range(0, 3).Select(z => Market("Slot_Mercato-", "Raccogli-", z, 0, "GetProduct", ui[1])).ToArray();
 
         // Ordini: six order cards; child 2.2 collects, 2.3 collects double for a video, 3 asks
         // to discard, 7 (hidden) confirms yes/no, 5.2 asks for a new order for a video.
@@ -292,6 +278,16 @@ public static partial class Scenes
         GameObject go = Make(name, parent);
         go.AddComponent<Slider>();
         go.transform.GetChild(4);
+        return go;
+    }
+
+    // A market card whose child (by index) holds the button carrying the MarketManager.
+    static GameObject Market(string card, string button, int id, int child, string method, Transform parent)
+    {
+        GameObject go = Make(card + id, parent);
+        MarketManager manager = Script<MarketManager>(Make(button + id, go.transform.GetChild(child)));
+        manager.Metodo = method;
+        manager.ID = id;
         return go;
     }
 

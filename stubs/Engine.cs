@@ -103,11 +103,6 @@ namespace UnityEngine
             PlayerPrefs.Save();
         }
 
-        public static void Pause(bool paused)
-        {
-            foreach (MonoBehaviour mb in Behaviours()) Send(mb, "OnApplicationPause", paused);
-        }
-
         /// <summary>Every object in hierarchy order; with activeOnly, only those active in the hierarchy.</summary>
         public static IEnumerable<GameObject> Objects(bool activeOnly)
         {
