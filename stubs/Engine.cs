@@ -43,7 +43,7 @@ namespace UnityEngine
             roots.Clear(); invokes.Clear(); coroutines.Clear(); toDestroy.Clear(); touching.Clear(); Errors.Clear();
             pendingScene = null; ActiveScene = ""; FrameCount = 0;
             Time.time = 0; Time.timeScale = 1; Application.targetFrameRate = -1;
-            Input.Release(); Input.touches = new Touch[0];
+            Input.Release(); Input.EndFrame(); Input.touches = new Touch[0];
             PlayerPrefs.Clear();
         }
 

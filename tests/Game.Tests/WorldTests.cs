@@ -40,6 +40,8 @@ public class WorldTests
         Assert.Equal("minigiochi", GameController.instance.ORDINI_Orders_Type[0]);
         Assert.Equal("fattoria", GameController.instance.ORDINI_Orders_Type[1]);
         Assert.Contains("Costo-5: 300", Show("Campi"));
+        Do("tap Apri_Opzioni");
+        Assert.Contains("Statistica_totalCoins: 50", Show("Opzioni"));
 
         PlayerPrefs.SetInt("totalCoins", 77);
         Restart();
@@ -58,6 +60,20 @@ public class WorldTests
         Assert.True(first == null);
         Assert.Single(Engine.Objects(false), go => go.GetComponents<GameController>().Length > 0);
         Assert.Contains("Stelle: 9", Show("HUD"));
+    }
+
+    [Fact]
+    public void TimeAwayIsReplayedOnTheMapAndRaisesTheMarketNotice()
+    {
+        World();
+        PlayerPrefsX.SetBoolArray("MarketFullSlot", new[] { true, false, false });
+        PlayerPrefsX.SetIntArray("MarketSlotId", new[] { 2, 0, 0 });
+        PlayerPrefs.SetInt("time_away_from_map", 40);
+        UnityEngine.SceneManagement.SceneManager.LoadScene("World");
+        Do("wait 0.1");
+        Assert.Equal(30, PlayerPrefsX.GetIntArray("MarketProductionTime")[0]);
+        Assert.True(Active("Notifica_Mercato"));
+        Assert.Equal(0, Pref("time_away_from_map"));
     }
 
     [Fact]
