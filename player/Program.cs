@@ -39,9 +39,9 @@ public static class Player
         {
             case "tap" when target != null:
                 PointerEventData data = new PointerEventData();
-                foreach (IPointerDownHandler h in target.GetComponentsOf<IPointerDownHandler>()) h.OnPointerDown(data);
-                foreach (IPointerUpHandler h in target.GetComponentsOf<IPointerUpHandler>()) h.OnPointerUp(data);
-                foreach (IPointerClickHandler h in target.GetComponentsOf<IPointerClickHandler>()) h.OnPointerClick(data);
+                foreach (IPointerDownHandler h in target.GetComponents<IPointerDownHandler>()) h.OnPointerDown(data);
+                foreach (IPointerUpHandler h in target.GetComponents<IPointerUpHandler>()) h.OnPointerUp(data);
+                foreach (IPointerClickHandler h in target.GetComponents<IPointerClickHandler>()) h.OnPointerClick(data);
                 Step();
                 return true;
             case "call" when target != null && words.Length > 2:
@@ -85,22 +85,21 @@ public static class Player
 
     static float Number(string word) { return float.Parse(word, CultureInfo.InvariantCulture); }
 
-    static IEnumerable<T> GetComponentsOf<T>(this GameObject go) { return go.GetComponents<T>(); }
 
     // What a Button's OnClick wired in the scene does: a button that is not interactable does
     // nothing; otherwise the public method of a script on the object (or of the script the button
     // is wired to) is called.
     static void Call(GameObject go, string method, string[] args, TextWriter output)
     {
-        Selectable button = go.GetComponentsOf<Selectable>().FirstOrDefault();
+        Selectable button = go.GetComponents<Selectable>().FirstOrDefault();
         if (button != null && (!button.interactable || !button.enabled))
         {
             output.WriteLine(go.name + " is not interactable");
             return;
         }
-        IEnumerable<Component> targets = go.GetComponentsOf<MonoBehaviour>().Cast<Component>();
+        IEnumerable<Component> targets = go.GetComponents<MonoBehaviour>().Cast<Component>();
         if (Scenes.OnClick.TryGetValue(go, out MonoBehaviour wired)) targets = targets.Append(wired);
-        targets = targets.Concat(go.GetComponentsOf<Component>());
+        targets = targets.Concat(go.GetComponents<Component>());
         foreach (Component c in targets)
         {
             MethodInfo m = c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
@@ -127,7 +126,7 @@ public static class Player
         }
         output.WriteLine("[" + Engine.ActiveScene + "]");
         foreach (GameObject go in objects)
-            foreach (Text text in go.GetComponentsOf<Text>())
+            foreach (Text text in go.GetComponents<Text>())
                 if (text.text != "") output.WriteLine(go.name + ": " + text.text);
     }
 

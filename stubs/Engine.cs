@@ -85,7 +85,6 @@ namespace UnityEngine
             }
             foreach (Scheduled c in coroutines.ToList())
                 if (c.nextFrame || c.due <= Time.time) Step(c);
-            foreach (MonoBehaviour mb in Behaviours()) if (mb.started && !mb.destroyed) Send(mb, "LateUpdate");
             foreach (Object o in toDestroy.ToList()) DestroyNow(o);
             toDestroy.Clear();
             Input.EndFrame();

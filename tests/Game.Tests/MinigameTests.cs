@@ -48,7 +48,7 @@ public class MinigameTests
         Assert.Equal(12f, GameObject.Find("PD3").transform.position.x);
         Assert.Equal(18f, GameObject.Find("PB2").transform.position.x);
         Assert.Equal(21f, GameObject.Find("EndLine").transform.position.x);
-        Assert.Equal(3, GameObject.Find("Stelle_Livello").GetComponentsInChildrenActive());
+        Assert.Equal(3, GameObject.Find("Stelle_Livello").ActiveChildren());
         Assert.Contains("Livello: Flappy - 1", Show("Flappy"));
         Do("wait 2");
         Assert.True(Pref("time_away_from_map") >= 2);
@@ -196,7 +196,7 @@ public class MinigameTests
 
 static class Children
 {
-    public static int GetComponentsInChildrenActive(this GameObject go)
+    public static int ActiveChildren(this GameObject go)
     {
         int active = 0;
         for (int i = 0; i < go.transform.childCount; i++) if (go.transform.GetChild(i).gameObject.activeSelf) active++;
