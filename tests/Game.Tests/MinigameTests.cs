@@ -16,6 +16,14 @@ public class MinigameTests
         Do("tap Apri_Minigiochi", "tap " + mode, "tap " + level);
     }
 
+    // Holds the player still on the target until the contact has been handled.
+    static void MoveOnto(GameObject target)
+    {
+        Player.GetComponent<Rigidbody2D>().gravityScale = 0;
+        Player.transform.position = target.transform.position;
+        Do("wait 0.2");
+    }
+
     static string[] ActiveObstacles()
     {
         return Engine.Objects(true).Where(go => go.GetComponents<MeldetraObject>().Length > 0).Select(go => go.name).ToArray();
@@ -122,9 +130,7 @@ public class MinigameTests
         Do("wait 0.1");
         Assert.Contains("Punteggio: 1", Show("Player"));
         Assert.False(Active("Stella_PA1"));
-        Player.GetComponent<Rigidbody2D>().gravityScale = 0;
-        Player.transform.position = GameObject.Find("EndLine").transform.position;
-        Do("wait 0.2");
+        MoveOnto(GameObject.Find("EndLine"));
         Assert.Equal("Complete", Engine.ActiveScene);
         Assert.Equal(1, Pref("stars"));
         Assert.Equal(new[] { 2, 1 }, PlayerPrefsX.GetIntArray("Flappy").Skip(1).Take(2));
@@ -145,9 +151,7 @@ public class MinigameTests
         for (int death = 1; death <= 4; death++)
         {
             GameObject obstacle = Engine.Objects(true).First(go => go.GetComponents<MeldetraObject>().Length > 0);
-            Player.GetComponent<Rigidbody2D>().gravityScale = 0;
-            Player.transform.position = obstacle.transform.position;
-            Do("wait 0.2");
+            MoveOnto(obstacle);
             Assert.Equal("GameOver", Engine.ActiveScene);
             Assert.Equal(death, Pref("numGameOver"));
             Assert.Equal(death == 4, Heyzap.HeyzapAds.Requests.ContainsKey("HZInterstitialAd.Show"));
@@ -164,9 +168,7 @@ public class MinigameTests
         PlayerPrefs.SetInt("playerLevel", 2);
         GameController.instance.STORE_Item_Quantity[1] = 3;
         Do("tap Apri_Mercato", "wait 1", "tap Produci-2", "tap Apri_Minigiochi", "tap Flappy", "tap 1", "wait 3");
-        Player.GetComponent<Rigidbody2D>().gravityScale = 0;
-        Player.transform.position = GameObject.Find("PA1").transform.position;
-        Do("wait 0.2");
+        MoveOnto(GameObject.Find("PA1"));
         Assert.Equal("GameOver", Engine.ActiveScene);
         Assert.True(Active("Notifica_Mercato"));
     }
