@@ -328,7 +328,7 @@ public static partial class Scenes
         GameObject shopObject = Make("Negozio", panel);
         ShopManager shop = Script<ShopManager>(shopObject);
         shop.Minim_Panel = Make("Negozio_Minim", shopObject.transform);
-        shop.Map_Panel = Make("Negozio_Mappa", shopObject.transform, false);
+        shop.Map_Panel = Make("Negozio_Decorazioni", shopObject.transform, false);
         shop.Coin_Panel = Make("Negozio_Monete", shopObject.transform, false);
         foreach (string tab in new[] { "Minim", "Map", "Coin" }) Button("Scheda_" + tab, shopObject.transform, shop);
 

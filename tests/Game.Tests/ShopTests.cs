@@ -14,13 +14,18 @@ public class ShopTests
     {
         World();
         Do("tap Apri_Personaggi", "call Scheda_Map Show_Hide_Panel Map");
-        Assert.True(Active("Negozio_Mappa"));
+        Assert.True(Active("Negozio_Decorazioni"));
         Assert.False(Active("Negozio_Minim"));
         Do("call Scheda_Map Show_Hide_Panel Altro");
-        Assert.True(Active("Negozio_Mappa"));
+        Assert.True(Active("Negozio_Decorazioni"));
+        Do("call Scheda_Minim Show_Hide_Panel Minim");
+        Assert.True(Active("Negozio_Minim"));
+        Assert.False(Active("Negozio_Decorazioni"));
 
         Heyzap.HeyzapAds.AdsReadyForTest = true;
         Do("call GameController SHOP_Update_Map", "call Scheda_Coin Show_Hide_Panel Coin");
+        Assert.True(Active("Negozio_Monete"));
+        Assert.False(Active("Negozio_Minim"));
         Do("call Aggiungi_Monete AddCoins 100", "call Aggiungi_Stelle AddStars 5");
         Assert.Equal(150, Pref("totalCoins"));
         Assert.Equal(5, Pref("stars"));
