@@ -208,7 +208,8 @@ public static partial class Scenes
         store.Coin_X2_Text = Label("Monete_X2", store.SelectedBox.transform);
 
         // Mercato: one card per product ("Prodotto-ID") whose produce button carries the
-        // MarketManager, and three production slots whose ready frame collects.
+        // MarketManager and starts hidden until UpdateProduct shows it, and three production
+        // slots whose ready frame collects.
         gc.Market_Products = Products.Select(id => Market("Prodotto-", "Produci-", id, 2, "Produce", ui[1])).ToArray();
         gc.Market_Slots = Enumerable.Range(0, 3).Select(z => Market("Slot_Mercato-", "Raccogli-", z, 0, "GetProduct", ui[1])).ToArray();
 
@@ -285,7 +286,7 @@ public static partial class Scenes
     static GameObject Market(string card, string button, int id, int child, string method, Transform parent)
     {
         GameObject go = Make(card + id, parent);
-        MarketManager manager = Script<MarketManager>(Make(button + id, go.transform.GetChild(child)));
+        MarketManager manager = Script<MarketManager>(Make(button + id, go.transform.GetChild(child), method == "GetProduct"));
         manager.Metodo = method;
         manager.ID = id;
         return go;

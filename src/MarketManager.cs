@@ -71,6 +71,9 @@ public class MarketManager : MonoBehaviour, IPointerDownHandler
                 // posiz becomes true after the first free slot, which ends the loop, so one press
                 // fills at most one slot. If every slot is full, nothing is consumed.
                 GameController.instance.STORE_Item_Quantity[GameController.instance.ResourceTable(ID).MateriaPrima3] = GameController.instance.STORE_Item_Quantity[GameController.instance.ResourceTable(ID).MateriaPrima3] - GameController.instance.ResourceTable(ID).Quantita3;
+
+                // Salva lo stato del magazzino
+                GameController.instance.saveArray("ItemQuantity", GameController.instance.STORE_Item_Quantity);
             }
         }
 

@@ -44,17 +44,22 @@ public class TradeTests
     public void ProducingUsesIngredientsCountsDownAndCollectsTheProduct()
     {
         World();
-        PlayerPrefs.SetInt("playerLevel", 3);
         Gc.STORE_Item_Quantity[1] = 9;
-        Do("tap Apri_Mercato", "wait 1", "tap Produci-2", "tap Produci-4");
-        Assert.Equal(0, Gc.STORE_Item_Quantity[1]);
+        Assert.Contains("no active object Produci-2", Do("tap Apri_Mercato", "tap Produci-2"));
+        PlayerPrefs.SetInt("playerLevel", 3);
+        Gc.saveArray("ItemQuantity", Gc.STORE_Item_Quantity);
+        Restart();
+        Do("call Home ExitHome", "wait 1.1", "tap Apri_Mercato", "tap Produci-2", "tap Produci-4");
+        Restart();
+        Assert.Equal(0, PlayerPrefsX.GetIntArray("ItemQuantity")[1]);
         Assert.Equal(new[] { 2, 4, 0 }, PlayerPrefsX.GetIntArray("MarketSlotId"));
+        Do("call Home ExitHome", "wait 1.1", "tap Apri_Mercato");
         Assert.False(Active("Produci-2"));
         Assert.Contains("no active object", Do("tap Produci-2"));
 
         Do("wait 10");
         string market = Show("Mercato");
-        Assert.Contains("Slot_Mercato-0.2.1: 18 Secondi", market);
+        Assert.Contains("Slot_Mercato-0.2.1: 17 Secondi", market);
         Assert.Contains("Slot_Mercato-1.2.1: In attesa", market);
         Assert.False(Active("Raccogli-0"));
         Do("wait 21");
