@@ -38,6 +38,7 @@ public static class Player
         switch (words[0])
         {
             case "tap" when target != null:
+                if (Refused(target, output)) return true;
                 PointerEventData data = new PointerEventData();
                 foreach (IPointerDownHandler h in target.GetComponents<IPointerDownHandler>()) h.OnPointerDown(data);
                 foreach (IPointerUpHandler h in target.GetComponents<IPointerUpHandler>()) h.OnPointerUp(data);
@@ -86,17 +87,20 @@ public static class Player
     static float Number(string word) { return float.Parse(word, CultureInfo.InvariantCulture); }
 
 
-    // What a Button's OnClick wired in the scene does: a button that is not interactable does
-    // nothing; otherwise the public method of a script on the object (or of the script the button
-    // is wired to) is called.
-    static void Call(GameObject go, string method, string[] args, TextWriter output)
+    // A Button that is disabled or not interactable takes no tap or click.
+    static bool Refused(GameObject go, TextWriter output)
     {
         Selectable button = go.GetComponents<Selectable>().FirstOrDefault();
-        if (button != null && (!button.interactable || !button.enabled))
-        {
-            output.WriteLine(go.name + " is not interactable");
-            return;
-        }
+        if (button == null || (button.interactable && button.enabled)) return false;
+        output.WriteLine(go.name + " is not interactable");
+        return true;
+    }
+
+    // What a Button's OnClick wired in the scene does: the public method of a script on the
+    // object (or of the script the button is wired to) is called.
+    static void Call(GameObject go, string method, string[] args, TextWriter output)
+    {
+        if (Refused(go, output)) return;
         IEnumerable<Component> targets = go.GetComponents<MonoBehaviour>().Cast<Component>();
         if (Scenes.OnClick.TryGetValue(go, out MonoBehaviour wired)) targets = targets.Append(wired);
         targets = targets.Concat(go.GetComponents<Component>());

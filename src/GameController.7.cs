@@ -309,8 +309,10 @@ public partial class GameController : MonoBehaviour {
                 button.GetComponent<Button>().enabled = false;
             } else if (arrayOfButton[i] == 1) {
                 button.GetComponent<Image>().sprite = LevelButton[1];
+                button.GetComponent<Button>().enabled = true;
             } else if (arrayOfButton[i] == 2) {
                 button.GetComponent<Image>().sprite = LevelButton[2];
+                button.GetComponent<Button>().enabled = true;
                 countWin++;
             }
         }

@@ -13,6 +13,9 @@ public class MinigameTests
     {
         World();
         PlayerPrefs.SetInt("tutorial_level", 13);
+        int[] levels = PlayerPrefsX.GetIntArray(mode);
+        levels[level] = System.Math.Max(levels[level], 1);
+        PlayerPrefsX.SetIntArray(mode, levels);
         Do("tap Apri_Minigiochi", "tap " + mode, "tap " + level);
     }
 
@@ -41,8 +44,10 @@ public class MinigameTests
         Assert.Contains("Barra_Livelli.3: 1/100", panel);
         Assert.Equal("LevelButton[2]", GameObject.Find("1").GetComponent<Image>().sprite.name);
         Assert.Equal("LevelButton[1]", GameObject.Find("2").GetComponent<Image>().sprite.name);
-        Assert.False(GameObject.Find("3").GetComponent<Button>().enabled);
-        Do("tap 2");
+        Assert.Contains("3 is not interactable", Do("tap 3"));
+        Assert.Equal("World", Engine.ActiveScene);
+
+        Do("tap Chiudi", "tap Apri_Minigiochi", "tap Flappy", "tap Chiudi", "tap Apri_Minigiochi", "tap Drag", "tap 2");
         Assert.Equal("Drag", Engine.ActiveScene);
         Assert.Contains("Livello: Drag - 2", Show("Drag"));
     }

@@ -92,7 +92,8 @@ public class TradeTests
         Do("tap Apri_Ordini");
         Assert.Contains("no active object", Do("tap Riscuoti-1"));
         Gc.STORE_Item_Quantity[1] = 3;
-        Do("wait 1", "tap Riscuoti-1");
+        Assert.Contains("Raddoppia-1 is not interactable", Do("wait 1", "tap Raddoppia-1"));
+        Do("tap Riscuoti-1");
         Assert.Equal(60, Pref("totalCoins"));
         Assert.Equal(27, Pref("exp"));
         Assert.Equal(1, PlayerPrefsX.GetIntArray("ItemQuantity")[1]);
@@ -122,9 +123,13 @@ public class TradeTests
     public void ANewOrderForAVideoReplacesTheDiscardedOneAtOnce()
     {
         World();
-        Do("tap Apri_Ordini", "tap Scarta-0", "tap Si-0", "tap Nuovo_Ordine-0");
+        Do("tap Apri_Ordini", "tap Scarta-0", "tap Si-0");
+        Assert.Contains("Nuovo_Ordine-0 is not interactable", Do("tap Nuovo_Ordine-0"));
+        Assert.Equal("scartato", Gc.ORDINI_Orders_Type[0]);
+
+        Heyzap.HeyzapAds.AdsReadyForTest = true;
+        Do("wait 1", "tap Nuovo_Ordine-0");
         Assert.Equal("minigiochi", Gc.ORDINI_Orders_Type[0]);
-        Assert.True(Heyzap.HeyzapAds.Requests.ContainsKey("HZVideoAd.IsAvailable"));
-        Assert.False(Heyzap.HeyzapAds.Requests.ContainsKey("HZVideoAd.Show"));
+        Assert.True(Heyzap.HeyzapAds.Requests.ContainsKey("HZVideoAd.Show"));
     }
 }
