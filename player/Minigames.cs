@@ -1,6 +1,6 @@
 // The minigame scenes' set-ups (Flappy, Drag, Jetpack, Classic) and the Complete and GameOver
 // screens. A level holds one box per obstacle name its table uses, each with a star coin above it,
-// the end line, the player and a camera that follows it.
+// the end line, the ground under a level that runs along x, the player and a camera that follows it.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -12,7 +12,7 @@ public static partial class Scenes
     {
         Engine.RegisterScene("Flappy", () => Level<Flappy>("Flappy", new[] { "P", "M", "E" }, new Vector2(6, 0), new MeldetraCharacter.Movement { Tap = true }));
         Engine.RegisterScene("Drag", () => Level<Drag>("Drag", new[] { "P" }, new Vector2(0, 6), new MeldetraCharacter.Movement { Drag = true }));
-        Engine.RegisterScene("Jetpack", () => Level<Jetpack>("Jetpack", new[] { "P" }, new Vector2(0, 6), new MeldetraCharacter.Movement { Press = true }));
+        Engine.RegisterScene("Jetpack", () => Level<Jetpack>("Jetpack", new[] { "P" }, new Vector2(6, 0), new MeldetraCharacter.Movement { Press = true }));
         Engine.RegisterScene("Classic", () => Level<Classic>("Classic", new[] { "" }, new Vector2(6, 0), new MeldetraCharacter.Movement { Swipe = true }));
         Engine.RegisterScene("Complete", Complete);
         Engine.RegisterScene("GameOver", GameOverScreen);
@@ -58,6 +58,8 @@ public static partial class Scenes
         GameObject[] obstacles = (from p in prefixes from letter in "ABCDEFGHIJKL" from digit in "1234" select Obstacle(p + letter + digit, level.transform)).ToArray();
         GameObject stars = Make("Stelle_Livello", level.transform);
         for (int i = 0; i < 7; i++) Make("Stella-" + i, stars.transform, false);
+        // The ground under the obstacles of a level that runs along x, where the player lands.
+        if (spacing.y == 0) Box(Make("Terreno", level.transform), 10000, 1, false).transform.position = new Vector3(0, -2.5f, 0);
         GameObject end = Make("EndLine", level.transform);
         end.tag = "End";
         Box(end, spacing.x == 0 ? 1000 : 1, spacing.y == 0 ? 1000 : 1, true);
@@ -81,8 +83,8 @@ public static partial class Scenes
         if (movement.Swipe) player.AddComponent<Swipe>();
         MeldetraCharacter character = Script<MeldetraCharacter>(player);
         character.PlayerMovement = movement;
-        character.XForce = movement.Drag ? 0 : movement.Press ? 0 : 90;
-        character.YForce = movement.Drag ? 90 : movement.Press ? 300 : 300;
+        character.XForce = movement.Drag ? 0 : 90;
+        character.YForce = movement.Drag || movement.Press ? 90 : 300;
         character.NumberOfJump = 2;
         character.ScoreText = Label("Punteggio", player.transform, "0");
         character.LevelText = levelText;
@@ -110,9 +112,12 @@ public static partial class Scenes
         complete.Freccia = Make("Freccia", screen.transform, false);
         complete.BigHome = Make("Casa_Grande", screen.transform, false);
         complete.SmallHome = Make("Casa", screen.transform);
-        LoadSceneOnClick home = Script<LoadSceneOnClick>(complete.SmallHome);
-        home.Metodo = "LoadWorld";
-        home.Param = "Minigiochi";
+        foreach (GameObject button in new[] { complete.BigHome, complete.SmallHome })
+        {
+            LoadSceneOnClick home = Script<LoadSceneOnClick>(button);
+            home.Metodo = "LoadWorld";
+            home.Param = "Minigiochi";
+        }
         complete.NextButton = Make("Prossimo", screen.transform);
         Script<LoadSceneOnClick>(complete.NextButton).Metodo = "LoadNextLevel";
     }

@@ -78,6 +78,24 @@ namespace UnityEngine
             Vector3 a = transform.position, b = box.transform.position;
             return Math.Abs(a.x - b.x) * 2 < size.x + box.size.x && Math.Abs(a.y - b.y) * 2 < size.y + box.size.y;
         }
+
+        // Moves this body's box back out of a solid box the shorter way, to rest against it, and
+        // stops the body's motion along that way.
+        internal void PushOut(BoxCollider2D wall, Rigidbody2D body)
+        {
+            Vector3 a = transform.position, b = wall.transform.position;
+            float x = (size.x + wall.size.x) / 2, y = (size.y + wall.size.y) / 2;
+            if (x - Math.Abs(a.x - b.x) < y - Math.Abs(a.y - b.y))
+            {
+                transform.position = new Vector3(b.x + (a.x < b.x ? -x : x) * 1.0001f, a.y, a.z);
+                body.velocity = new Vector2(0, body.velocity.y);
+            }
+            else
+            {
+                transform.position = new Vector3(a.x, b.y + (a.y < b.y ? -y : y) * 1.0001f, a.z);
+                body.velocity = new Vector2(body.velocity.x, 0);
+            }
+        }
     }
 
     public class Collision2D

@@ -248,14 +248,26 @@ namespace UnityEngine
         {
             float dt = Time.deltaTime;
             List<GameObject> live = Objects(true).ToList();
+            List<Collider2D> boxes = live.SelectMany(g => g.components.OfType<Collider2D>()).Where(b => b.enabled).ToList();
+            List<BoxCollider2D> solids = boxes.OfType<BoxCollider2D>().Where(b => !b.isTrigger && b.GetBody() == null).ToList();
+            HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>();
             foreach (Rigidbody2D rb in live.SelectMany(g => g.components.OfType<Rigidbody2D>()))
             {
                 rb.velocity = rb.velocity + new Vector2(rb.force.x / rb.mass * dt, (rb.force.y / rb.mass - 9.81f * rb.gravityScale) * dt);
                 rb.force = Vector2.zero;
                 rb.transform.position = rb.transform.position + (Vector3)(rb.velocity * dt);
+                // A solid body does not pass into a solid box without a body: it rests against it,
+                // and the contact is sent once, when it begins.
+                foreach (BoxCollider2D self in boxes.OfType<BoxCollider2D>().Where(b => b.gameObject == rb.gameObject && !b.isTrigger))
+                    foreach (BoxCollider2D wall in solids.Where(self.Overlaps))
+                    {
+                        self.PushOut(wall, rb);
+                        now.Add((self, wall));
+                        if (touching.Contains((self, wall))) continue;
+                        Contact(self, wall, false);
+                        Contact(wall, self, false);
+                    }
             }
-            List<Collider2D> boxes = live.SelectMany(g => g.components.OfType<Collider2D>()).Where(b => b.enabled).ToList();
-            HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < boxes.Count; i++)
                 for (int j = i + 1; j < boxes.Count; j++)
                 {

@@ -79,19 +79,21 @@ public class MinigameTests
     [Fact]
     public void TapJumpsPressLiftsAndDragFollowsTheFinger()
     {
+        // Waiting wins nothing: the player rests on the ground; one jump from there meets the first obstacle.
         Level("Flappy", 1);
-        Do("press 0 0", "release", "wait 0.2");
-        Assert.True(Player.transform.position.x > 0.3f);
-        Assert.True(Player.transform.position.y > 0.5f);
+        Do("wait 10");
+        Assert.Equal(-1.5f, Player.transform.position.y, 1);
+        Do("press 0 0", "release", "wait 3");
+        Assert.Equal("GameOver", Engine.ActiveScene);
+
+        // Two jumps over each obstacle, again after each landing, reach the end line.
+        Level("Flappy", 1);
+        Do("wait 1", "press 0 0", "release", "wait 1.5", "press 0 0", "release", "wait 3", "press 0 0", "release", "wait 0.5", "press 0 0", "release", "wait 3");
+        Assert.Equal("Complete", Engine.ActiveScene);
 
         Level("Jetpack", 1);
-        Do("press 0 0", "wait 0.3");
-        float held = Player.transform.position.y;
-        Assert.True(held > 1);
-        Do("release", "wait 0.1");
-        float released = Player.transform.position.y;
-        Do("wait 0.3");
-        Assert.True(Player.transform.position.y < released);
+        Do("press 0 0", "wait 2", "release", "wait 1", "press 0 0", "wait 6");
+        Assert.Equal("Complete", Engine.ActiveScene);
 
         Level("Drag", 1);
         Do("press 250 0", "wait 0.1");
@@ -197,6 +199,14 @@ public class MinigameTests
         Do("call Pausa Paused", "tap Torna_Mappa");
         Assert.Equal("World", Engine.ActiveScene);
         Assert.Equal(1, Time.timeScale);
+        Assert.True(Active("Minigiochi"));
+
+        // After the last level only the big home button is left, and it leads to the map too.
+        Level("Drag", 100);
+        MoveOnto(GameObject.Find("EndLine"));
+        Assert.False(Active("Prossimo"));
+        Do("tap Casa_Grande");
+        Assert.Equal("World", Engine.ActiveScene);
         Assert.True(Active("Minigiochi"));
     }
 }
