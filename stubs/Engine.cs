@@ -258,7 +258,7 @@ namespace UnityEngine
                 rb.transform.position = rb.transform.position + (Vector3)(rb.velocity * dt);
                 // A solid body does not pass into a solid box without a body: it rests against it,
                 // and the contact is sent once, when it begins.
-                foreach (BoxCollider2D self in boxes.OfType<BoxCollider2D>().Where(b => b.gameObject == rb.gameObject && !b.isTrigger))
+                foreach (BoxCollider2D self in rb.gameObject.components.OfType<BoxCollider2D>().Where(b => b.enabled && !b.isTrigger))
                     foreach (BoxCollider2D wall in solids.Where(self.Overlaps))
                     {
                         self.PushOut(wall, rb);
