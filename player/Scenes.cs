@@ -247,7 +247,7 @@ public static partial class Scenes
         foreach (string testo in new[] { "Opzioni", "Musica", "Suoni", "Cambia_lingua", "Cancella_i_progressi" })
             Script<LanguageManager>(Make("Testo_" + testo, ui[9])).Testo = testo;
         LanguageManager current = Script<LanguageManager>(Make("Lingua_Attuale", ui[9]));
-        current.currentLanguage = current.gameObject.AddComponent<Text>();
+        current.currentLanguage = Label("Testo_Lingua", current.transform);
         foreach (string stat in new[] { "totalCoins", "totalCompletedLevels", "numGameOver", "gamesPlayed" })
             Script<ScoreReader>(Make("Statistica_" + stat, ui[9])).scoreType = stat;
 

@@ -102,7 +102,7 @@ public class FarmManager : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
                 selectedSwipe = "Right";
             }
 
-            else if (swipeAngle < -45 && swipeAngle >= -135)
+            else if (swipeAngle <= -45 && swipeAngle >= -135)
             {
 
                 selectedSwipe = "Down";
@@ -314,8 +314,8 @@ public class FarmManager : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
                 GameController.instance.SlotType[GameController.instance.SelectedSlot[1]] = slotType1;
             }
 
-            //Se i due item sono uguali elminali e manda in magazzino
-            else
+            //Se i due item sono uguali (e non vuoti) elminali e manda in magazzino
+            else if (slotType1 != 0)
             {
                 //Tutorial, go to step 8
                 if (GameController.instance.loadInt("tutorial_level") == 7)

@@ -620,7 +620,6 @@ public partial class GameController : MonoBehaviour
 
         for (int i = 0; i < UI.Length; i++)
         {
-            Open_UI = false;
             UI[i].SetActive(false);
         }
         switch (UIpanel)
@@ -940,7 +939,8 @@ public partial class GameController : MonoBehaviour
         // cap has been reached, and the level goes up.
         if (Slider[0].GetComponent<Slider>().value >= Slider[0].GetComponent<Slider>().maxValue)
         {
-            if (loadInt("playerLevel") < 16)
+            // Level 10 is the last one with a bar range (and a reward on the level-up panel).
+            if (loadInt("playerLevel") < 10)
             {
                 // The new level is saved first, so the refresh calls below read the new range.
                 // Their nested UpdateScore calls can raise the level again if exp already exceeds
@@ -969,10 +969,11 @@ public partial class GameController : MonoBehaviour
                 }
 
             }
-            else
+            else if (!_refreshing_score)
             {
                 // Below this point the level is not raised again. Labels, orders and cards are
-                // only refreshed.
+                // only refreshed, once: the bar stays full, so the nested calls skip this branch.
+                _refreshing_score = true;
                 for (int i = 0; i < 5; i++)
                 {
                     instance.UpdateScore(i);
@@ -983,6 +984,7 @@ public partial class GameController : MonoBehaviour
                 {
                     UpdateCard(i);
                 }
+                _refreshing_score = false;
             }
         }
     }

@@ -59,7 +59,7 @@ public partial class GameController : MonoBehaviour
                 break;
             case 3:
                 save("tutorial_level", 3);
-                TUTORIAL_Frecce[2].gameObject.SetActive(false);
+                TUTORIAL_Frecce[2].gameObject.SetActive(true);
                 TUTORIAL_Buco_Nero[2].gameObject.SetActive(true);
                 break;
             case 4:

@@ -254,7 +254,7 @@ public partial class GameController : MonoBehaviour
                                     ORDINI_Item_Quantity[start] = ORDINI_Item_Quantity[start] + ORDINI_Item_Quantity[start + 2];
                                     primo_due = true;
                                 }
-                                if (ORDINI_Item_Id[start + 1] == ORDINI_Item_Id[start + 2])
+                                else if (ORDINI_Item_Id[start + 1] == ORDINI_Item_Id[start + 2])
                                 {
                                     ORDINI_Item_Quantity[start + 1] = ORDINI_Item_Quantity[start + 1] + ORDINI_Item_Quantity[start + 2];
                                     primo_due = true;

@@ -514,9 +514,9 @@ public partial class GameController : MonoBehaviour
 
     private double randomUniformPositive()
     {
-        // The float overload of Random.Range includes both ends, so the result lies in [-0.1,
+        // The float overload of Random.Range includes both ends, so the result lies in [0.0,
         // 1.0].
-        return UnityEngine.Random.Range(-0.10f, 1.0f);
+        return UnityEngine.Random.Range(0.0f, 1.0f);
     }
 
     /// <summary>

@@ -105,9 +105,9 @@ public partial class GameController : MonoBehaviour
         ScoreMagazzino[ID].transform.GetChild(3).GetComponent<Image>().sprite = instance.SlotImage___Temp[ID + 1];
 
 
-        // A strict > means the row stays hidden until the player's level is above LvlSblocco, not
-        // merely equal to it.
-        if (loadInt("playerLevel") > ResourceTable(ID).LvlSblocco)
+        // The row holds item ID + 1, shown once the player's level reaches its LvlSblocco, as in
+        // the market.
+        if (loadInt("playerLevel") >= ResourceTable(ID + 1).LvlSblocco)
         {
             // Child 1 is never toggled here, so it stays visible in both states.
             ScoreMagazzino[ID].transform.GetChild(0).gameObject.SetActive(true);
@@ -360,8 +360,8 @@ public partial class GameController : MonoBehaviour
                         Market_Slots[z].transform.GetChild(2).transform.GetChild(1).GetComponent<Text>().text = Language.Get.In_Attesa;                                         // testo in Attesa
 
                         // A filled but idle slot starts production only when no active slot is
-                        // still counting down. The first idle slot in index order is activated,
-                        // which need not be z, so slots run one at a time in order.
+                        // still counting down. The first filled idle slot in index order is
+                        // activated, which need not be z, so slots run one at a time in order.
                         one_slot_in_production = false;
                         put_slot_in_production = false;
 
@@ -380,7 +380,7 @@ public partial class GameController : MonoBehaviour
                         {
                             for (int a = 0; a < Market_Slots.Length && !put_slot_in_production; a++)
                             {
-                                if (!MARKET_Active_slot[a])
+                                if (MARKET_Full_Slot[a] && !MARKET_Active_slot[a])
                                 {
                                     // The newly activated slot starts counting on the next call,
                                     // because slots with a lower index were already handled in
@@ -440,8 +440,7 @@ public partial class GameController : MonoBehaviour
                 totalCheck += 1;
             }
 
-            // Unlocking here uses >=, while UpdateStore uses >, so an item at exactly the player's
-            // level is shown here but hidden in the warehouse.
+            // An item unlocks at exactly its LvlSblocco, here as in the warehouse.
             if (loadInt("playerLevel") >= ResourceTable(ProductID).LvlSblocco)
             {
                 Market_Products[z].transform.GetChild(1).gameObject.SetActive(true);                                                                        // Attiva prodotto sbloccato

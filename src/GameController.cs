@@ -14,6 +14,7 @@ public partial class GameController : MonoBehaviour
     private int _exp = 0;
     private int _totalCoins = 0;
     private int _playerLevel;
+    private bool _refreshing_score = false;
     private int _stars = 0;
     private int _index = 0;
     private string _selectedItem;
@@ -349,7 +350,6 @@ public partial class GameController : MonoBehaviour
                     PlayerPrefs.SetString("language", "Inglese");
                     break;
             }
-            PlayerPrefs.SetString("language", "Italiano");
             Debug.Log("Valore time_away_from_map: " + PlayerPrefs.GetInt("time_away_from_map"));
         }
 

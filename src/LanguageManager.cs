@@ -20,8 +20,8 @@ public class LanguageManager : MonoBehaviour, IPointerDownHandler
 
     /// <summary>
     /// Runs once when the object starts, so labels set here do not follow a later language change
-    /// unless the scene is reloaded or the object is re-enabled. Every branch writes to a Text
-    /// component on this same game object, so one must be present for any label to change.
+    /// unless the scene is reloaded or the object is re-enabled. The language goes to the
+    /// currentLanguage label; every other text to a Text component on this same game object.
     /// </summary>
     private void Start()
     {
@@ -34,13 +34,13 @@ public class LanguageManager : MonoBehaviour, IPointerDownHandler
             switch (GameController.instance.Game_Language)
             {
                 // Imposta il testo del bottone con la lingua selezionata
-                case "Italiano": gameObject.GetComponent<Text>().text = Language.Get.Lingua + ": " + Language.Get.Italiano; break;
+                case "Italiano": currentLanguage.text = Language.Get.Lingua + ": " + Language.Get.Italiano; break;
                 // Each language name comes from Language.Get, so it appears in the chosen language
                 // rather than as the raw key.
-                case "Inglese": gameObject.GetComponent<Text>().text = Language.Get.Lingua + ": " + Language.Get.Inglese; break;
-                case "Francese": gameObject.GetComponent<Text>().text = Language.Get.Lingua + ": " + Language.Get.Francese; break;
-                case "Tedesco": gameObject.GetComponent<Text>().text = Language.Get.Lingua + ": " + Language.Get.Tedesco; break;
-                case "Spagnolo": gameObject.GetComponent<Text>().text = Language.Get.Lingua + ": " + Language.Get.Spagnolo; break;
+                case "Inglese": currentLanguage.text = Language.Get.Lingua + ": " + Language.Get.Inglese; break;
+                case "Francese": currentLanguage.text = Language.Get.Lingua + ": " + Language.Get.Francese; break;
+                case "Tedesco": currentLanguage.text = Language.Get.Lingua + ": " + Language.Get.Tedesco; break;
+                case "Spagnolo": currentLanguage.text = Language.Get.Lingua + ": " + Language.Get.Spagnolo; break;
                 default: Debug.Log("error!"); break;
             }
         }

@@ -115,9 +115,10 @@ public class OrdersManager : MonoBehaviour, IPointerDownHandler
             GameController.instance.ORDINI_Game_Mode[ID] = "null";
             GameController.instance.ORDINI_Orders_Is_Active[ID] = false;
 
-            // The 160 delay applies only while tutorial_level is below 13; from 13 on, discarding
-            // leaves no delay. Collect also passes through here, so completed orders get the same
-            // delay.
+            // Discard_Temp counts the seconds already waited out of Discard_Time (180): while
+            // tutorial_level is below 13 a start of 160 leaves a short wait, from 13 on the full
+            // wait applies. Collect also passes through here, so completed orders get the same
+            // wait.
             if (GameController.instance.loadInt("tutorial_level") < 13)
             {
                 // Imposta il timer antispam dopo lo scarto di un ordine

@@ -130,7 +130,7 @@ public class StoreManager : MonoBehaviour
     void ChangeValue(float value)
     {
         //Mostro il valore tra il currente e il massimo del magazzino
-        Item_Number.text = Slider.value + "/" + Slider.maxValue;
+        Item_Number.text = Slider.value + "/" + Item_Quantity;
 
         //Se sto trasferendo almeno un pezzo
         if (Slider.value != 0)

@@ -26,16 +26,16 @@ public class WeatherManager : MonoBehaviour
         // the colour is right before the next hour change.
         InvokeRepeating("Clock", 0f, 1f);
 
-        if (GameController.instance.WEATHER_hour >= 6 && GameController.instance.WEATHER_hour < 10) { ClockUpdate(0); }
-        if (GameController.instance.WEATHER_hour >= 10 && GameController.instance.WEATHER_hour < 18) { ClockUpdate(1); }
-        if (GameController.instance.WEATHER_hour >= 18 && GameController.instance.WEATHER_hour < 22) { ClockUpdate(2); }
-        if (GameController.instance.WEATHER_hour >= 22 && GameController.instance.WEATHER_hour < 24) { ClockUpdate(3); }
+        if (GameController.instance.WEATHER_hour >= 6 && GameController.instance.WEATHER_hour < 9) { ClockUpdate(0); }
+        if (GameController.instance.WEATHER_hour >= 9 && GameController.instance.WEATHER_hour < 18) { ClockUpdate(1); }
+        if (GameController.instance.WEATHER_hour >= 18 && GameController.instance.WEATHER_hour < 21) { ClockUpdate(2); }
+        if (GameController.instance.WEATHER_hour >= 21 && GameController.instance.WEATHER_hour < 24) { ClockUpdate(3); }
         if (GameController.instance.WEATHER_hour >= 0 && GameController.instance.WEATHER_hour < 6) { ClockUpdate(4); }
     }
 
     /// <summary>
-    /// The tint only changes when the hour rolls over, at 6, 9, 18, 21 and 24, which differ from
-    /// the 10 and 22 boundaries used in Start.
+    /// The tint only changes when the hour rolls over, at 6, 9, 18, 21 and 24, the same
+    /// boundaries used in Start.
     /// </summary>
     void Clock()
     {

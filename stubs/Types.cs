@@ -66,7 +66,21 @@ namespace UnityEngine
     {
         public static int targetFrameRate { get; set; } = -1;
         public static string version { get { return "1.0"; } }
-        public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
+        // The device's language is this machine's (LANG); one not listed is English.
+        public static SystemLanguage systemLanguage
+        {
+            get
+            {
+                switch (System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName)
+                {
+                    case "it": return SystemLanguage.Italian;
+                    case "fr": return SystemLanguage.French;
+                    case "de": return SystemLanguage.German;
+                    case "es": return SystemLanguage.Spanish;
+                    default: return SystemLanguage.English;
+                }
+            }
+        }
         public static void OpenURL(string url) { Console.WriteLine("OpenURL: " + url); }
     }
 

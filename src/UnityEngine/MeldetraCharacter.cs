@@ -224,9 +224,10 @@ namespace UnityEngine
 					}
                     break;
                 case "End":
-                    if (GameController.instance.TestMinigames == false)
+                    if (GameController.instance.TestMinigames == false && !Dead)
                     {
-                        // Adds this run's stars to the stored total, but never in test mode.
+                        // Adds this run's stars to the stored total, but never in test mode, nor
+                        // twice for a run already ended by a hazard.
                         GameController.instance.save("stars", GameController.instance.loadInt("stars") + Score);
                     }
 					if (AudioManager.instance != null)
@@ -239,7 +240,7 @@ namespace UnityEngine
 					Debug.Log("Incontra un oggetto e non fa nulla");
                     break;
                 default:
-                    if (GameController.instance.TestMinigames == false)
+                    if (GameController.instance.TestMinigames == false && !Dead)
                     {
                         GameController.instance.save("stars", GameController.instance.loadInt("stars") + Score);
                     }

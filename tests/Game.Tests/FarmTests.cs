@@ -64,6 +64,10 @@ public class FarmTests
     public void SwipingSwapsDifferentCropsAndHarvestsEqualOnes()
     {
         World();
+        // Two empty plots harvest nothing.
+        Swipe("Slot-11", 0, -100);
+        Assert.Equal(0, GameController.instance.STORE_Item_Quantity[0]);
+
         PlayerPrefs.SetInt("totalCoins", 100);
         Do("tap Apri_Fattoria", "call Carta-1 BuildItem", "call Carta-1 BuildItem", "tap Chiudi");
         GameController.instance.SlotType[16] = 5;

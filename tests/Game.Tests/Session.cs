@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -10,9 +11,10 @@ static class Session
 {
     static readonly string PrefsFile = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId + ".txt");
 
-    /// <summary>A first launch: no saves, the Home scene.</summary>
-    public static void Fresh()
+    /// <summary>A first launch on a device in the given language: no saves, the Home scene.</summary>
+    public static void Fresh(string device = "it-IT")
     {
+        CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentUICulture = new CultureInfo(device);
         Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", PrefsFile);
         File.Delete(PrefsFile);
         Console.SetOut(TextWriter.Null);

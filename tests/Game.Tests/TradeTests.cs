@@ -19,6 +19,7 @@ public class TradeTests
         Assert.Equal(56, Pref("totalCoins"));
         Assert.Equal(3, PlayerPrefsX.GetIntArray("ItemQuantity")[3]);
         Assert.Contains("Riga-2.5: 3", Show("Magazzino"));
+        Assert.Contains("Numero: 0/3", Show("Vendita"));
 
         Do("call Quantita_Vendita set_value 3", "call Vendi_X2 Sell_X2");
         Assert.Equal(74, Pref("totalCoins"));
@@ -68,6 +69,14 @@ public class TradeTests
         Assert.Equal(1, PlayerPrefsX.GetIntArray("ItemQuantity")[2]);
         Assert.Equal(new[] { 4, 0, 0 }, PlayerPrefsX.GetIntArray("MarketSlotId"));
         Assert.True(PlayerPrefsX.GetBoolArray("MarketActiveSlot")[0]);
+
+        // An empty slot before a filled idle one is passed over.
+        PlayerPrefsX.SetBoolArray("MarketFullSlot", new[] { false, true, false });
+        PlayerPrefsX.SetBoolArray("MarketActiveSlot", new[] { false, false, false });
+        PlayerPrefsX.SetIntArray("MarketSlotId", new[] { 0, 2, 0 });
+        UnityEngine.SceneManagement.SceneManager.LoadScene("World");
+        Do("wait 2");
+        Assert.Equal(new[] { false, true, false }, PlayerPrefsX.GetBoolArray("MarketActiveSlot"));
     }
 
     [Fact]
@@ -82,6 +91,13 @@ public class TradeTests
         Assert.Contains("Ordine-5.6.0: Livello 9", orders);
         Assert.DoesNotContain("Ordine-1.6.0", orders);
         Assert.Contains("Ordine-1.1.2: 10", orders);
+
+        // Items are drawn by weight: at level 3 Grano has 0.2 of 1.5.
+        Random.InitState(3);
+        Gc.PlayerLevel = 3;
+        int grano = 0;
+        for (int i = 0; i < 3000; i++) if (Gc.SelectRandomItem() == 1) grano++;
+        Assert.InRange(grano, 340, 460);
     }
 
     [Fact]

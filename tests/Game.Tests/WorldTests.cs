@@ -12,6 +12,11 @@ public class WorldTests
         Fresh();
         Assert.Contains("Version: v 1.0", Show());
         Assert.True(AudioManager.instance.sounds.Single(s => s.name == "MG_complete").source.isPlaying);
+
+        // The first launch takes the device's language.
+        Fresh("de-DE");
+        Do("call Home ExitHome", "wait 1.1");
+        Assert.Equal("Tedesco", PlayerPrefs.GetString("language"));
     }
 
     [Fact]
@@ -42,6 +47,7 @@ public class WorldTests
         Assert.Contains("Costo-5: 300", Show("Campi"));
         Do("tap Apri_Opzioni");
         Assert.Contains("Statistica_totalCoins: 50", Show("Opzioni"));
+        Assert.Contains("Testo_Lingua: Lingua: Italiano", Show("Opzioni"));
 
         PlayerPrefs.SetInt("totalCoins", 77);
         Restart();
@@ -108,6 +114,9 @@ public class WorldTests
         Assert.Equal(2, Pref("tutorial_level"));
         Assert.True(Active("Freccia-1"));
         Assert.False(Active("Freccia-0"));
+        Do("tap Chiudi", "tap Apri_Minigiochi", "tap Flappy");
+        Assert.Equal(3, Pref("tutorial_level"));
+        Assert.True(Active("Freccia-2"));
     }
 
     [Fact]
@@ -130,6 +139,12 @@ public class WorldTests
         Assert.True(Active("NuovoLivello"));
         Assert.Contains("Livello: 2", Show("HUD"));
         Assert.Contains("Percentuale: 18%", Show("HUD"));
+
+        // Level 10 is the last: more exp than its cap keeps it there.
+        PlayerPrefs.SetInt("exp", 60000);
+        Do("call GameController UpdateScore 0");
+        Assert.Equal(10, Pref("playerLevel"));
+        Assert.Contains("Percentuale: 100%", Show("HUD"));
     }
 
     [Fact]
