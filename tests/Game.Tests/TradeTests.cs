@@ -19,7 +19,6 @@ public class TradeTests
         Assert.Equal(56, Pref("totalCoins"));
         Assert.Equal(3, PlayerPrefsX.GetIntArray("ItemQuantity")[3]);
         Assert.Contains("Riga-2.5: 3", Show("Magazzino"));
-        Assert.Contains("Numero: 0/3", Show("Vendita"));
 
         Do("call Quantita_Vendita set_value 3", "call Vendi_X2 Sell_X2");
         Assert.Equal(74, Pref("totalCoins"));

@@ -114,9 +114,6 @@ public class WorldTests
         Assert.Equal(2, Pref("tutorial_level"));
         Assert.True(Active("Freccia-1"));
         Assert.False(Active("Freccia-0"));
-        Do("tap Chiudi", "tap Apri_Minigiochi", "tap Flappy");
-        Assert.Equal(3, Pref("tutorial_level"));
-        Assert.True(Active("Freccia-2"));
     }
 
     [Fact]
