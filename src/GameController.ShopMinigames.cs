@@ -26,7 +26,7 @@ public partial class GameController : MonoBehaviour {
 				// Spezzo il nome del MAP_Piantine nidificati
 				string[] temp = MAP_Piantine[i].name.Split(new string[] { "-" }, System.StringSplitOptions.None);
 				// Prendo il numero di livello del MAP_Piantine
-				int level_require = (int.Parse(temp[1]));
+				int level_require = int.Parse(temp[1]);
 
 				// Child 0 is shown while the player level is below N and child 1 once it is
 				// reached, so exactly one of the two is active.
@@ -52,7 +52,7 @@ public partial class GameController : MonoBehaviour {
 			// Spezzo il nome dell' elemento nidificato in array
 			string[] temp = MAP_Trees[i].name.Split(new string[] { "-" }, System.StringSplitOptions.None);
 			// Prendo il numero di livello dell'elemento
-			int level_require = (int.Parse(temp[1]));
+			int level_require = int.Parse(temp[1]);
 			// Each tree style owns three consecutive sprites, so first = 3 * SHOP_Selected_Trees.
 			// Any other value leaves the indices negative.
 			if ( SHOP_Selected_Trees == 0 ) {

@@ -235,7 +235,7 @@ public partial class GameController : MonoBehaviour
         Heyzap.HZVideoAd.Fetch();
         Heyzap.HZIncentivizedAd.Fetch(); 
 
-        Application.targetFrameRate = (30);
+        Application.targetFrameRate = 30;
 
         // Each of these repeats every second, starting at once, so farm, market, products, orders
         // and time advance in one-second steps.
@@ -520,13 +520,13 @@ public partial class GameController : MonoBehaviour
         {
             if (SlotType[i] == -2)
             {
-                Farm[i].transform.GetChild(0).GetComponent<Image>().sprite = SlotImage[(0)];
+                Farm[i].transform.GetChild(0).GetComponent<Image>().sprite = SlotImage[0];
                 Farm[i].transform.GetChild(0).GetComponent<Animator>().enabled = false;
                 PriceText[i].SetActive(false);
             }
             if (SlotType[i] == -1)
             {
-                Farm[i].transform.GetChild(0).GetComponent<Image>().sprite = SlotImage[(1)];
+                Farm[i].transform.GetChild(0).GetComponent<Image>().sprite = SlotImage[1];
                 Farm[i].transform.GetChild(0).GetComponent<Animator>().enabled = false;
                 PriceText[i].SetActive(true);
                 // These plot indices show a price of 300.
@@ -546,7 +546,7 @@ public partial class GameController : MonoBehaviour
 
                 Farm[i].GetComponentInChildren<Image>().GetComponent<RectTransform>().anchoredPosition = new Vector3(0f, 0f, 0);
                 Farm[i].GetComponentInChildren<Image>().GetComponent<RectTransform>().sizeDelta = new Vector2(100, 100);
-                Farm[i].GetComponentInChildren<Image>().sprite = SlotImage___Temp[(0)];
+                Farm[i].GetComponentInChildren<Image>().sprite = SlotImage___Temp[0];
                 Farm[i].GetComponentInChildren<Image>().color = new Color(Farm[i].GetComponentInChildren<Image>().color.r, Farm[i].GetComponentInChildren<Image>().color.g, Farm[i].GetComponentInChildren<Image>().color.b, 1);
                 Farm[i].transform.GetChild(0).GetComponent<Animator>().enabled = false;
                 PriceText[i].SetActive(false);
@@ -560,7 +560,7 @@ public partial class GameController : MonoBehaviour
                 Farm[i].GetComponentInChildren<Image>().GetComponent<RectTransform>().sizeDelta = new Vector2(125, 125);
                 // The plant sprite is looked up directly by its code, so IMAGE_PIANTINE needs an
                 // entry at every code in use.
-                Farm[i].GetComponentInChildren<Image>().sprite = IMAGE_PIANTINE[(SlotType[i])];
+                Farm[i].GetComponentInChildren<Image>().sprite = IMAGE_PIANTINE[SlotType[i]];
                 Farm[i].GetComponentInChildren<Image>().color = new Color(Farm[i].GetComponentInChildren<Image>().color.r, Farm[i].GetComponentInChildren<Image>().color.g, Farm[i].GetComponentInChildren<Image>().color.b, 1);
                 Farm[i].transform.GetChild(0).GetComponent<Animator>().enabled = true;
 
@@ -625,7 +625,7 @@ public partial class GameController : MonoBehaviour
         switch (UIpanel)
         {
             case "Magazzino":
-                UI[(0)].SetActive(true);
+                UI[0].SetActive(true);
                 for (int i = 0; i < ScoreMagazzino.Length; i++)
                 {
                     UpdateStore(i);
@@ -635,14 +635,14 @@ public partial class GameController : MonoBehaviour
                 // flag is saved at once, so the hint is not shown again after a restart.
                 if (Tutorial_Panel[0] == false)
                 {
-                    UI[(0)].transform.GetChild(8).gameObject.SetActive(true);
+                    UI[0].transform.GetChild(8).gameObject.SetActive(true);
                     Tutorial_Panel[0] = true;
 
                     saveArray("tutorial_panel", Tutorial_Panel);
                 }
                 else
                 {
-                    UI[(0)].transform.GetChild(8).gameObject.SetActive(false);
+                    UI[0].transform.GetChild(8).gameObject.SetActive(false);
                 }
 
 
@@ -651,18 +651,18 @@ public partial class GameController : MonoBehaviour
 
             case "Mercato":
                 Notification[0].gameObject.SetActive(false);
-                UI[(1)].SetActive(true);
+                UI[1].SetActive(true);
 
                 if (Tutorial_Panel[3] == false)
                 {
-                    UI[(1)].transform.GetChild(6).gameObject.SetActive(true);
+                    UI[1].transform.GetChild(6).gameObject.SetActive(true);
                     Tutorial_Panel[3] = true;
 
                     saveArray("tutorial_panel", Tutorial_Panel);
                 }
                 else
                 {
-                    UI[(1)].transform.GetChild(6).gameObject.SetActive(false);
+                    UI[1].transform.GetChild(6).gameObject.SetActive(false);
                 }
 
                 break;
@@ -681,11 +681,11 @@ public partial class GameController : MonoBehaviour
                 }
 
                 Notification[1].gameObject.SetActive(false);
-                UI[(2)].SetActive(true);
+                UI[2].SetActive(true);
                 break;
 
             case "Minim":
-                UI[(3)].SetActive(true);
+                UI[3].SetActive(true);
                 break;
 
             case "Close_Home":
@@ -704,36 +704,36 @@ public partial class GameController : MonoBehaviour
                 else if(loadInt("tutorial_level") >= 13) {
                     if (Tutorial_Panel[4] == false)
                     {
-                        UI[(4)].transform.GetChild(3).gameObject.SetActive(true);
+                        UI[4].transform.GetChild(3).gameObject.SetActive(true);
                         Tutorial_Panel[4] = true;
 
                         saveArray("tutorial_panel", Tutorial_Panel);
                     }
                     else
                     {
-                        UI[(4)].transform.GetChild(3).gameObject.SetActive(false);
+                        UI[4].transform.GetChild(3).gameObject.SetActive(false);
                     }
                 }
                 
                 UpdateBox();
                 UpdateStore_PopUp();
-                UI[(4)].SetActive(true);
+                UI[4].SetActive(true);
                 break;
 
             case "Minigiochi":
                 scoreGameModeTotal();
-                UI[(5)].SetActive(true);
+                UI[5].SetActive(true);
 
                 if (Tutorial_Panel[1] == false)
                 {
-                    UI[(5)].transform.GetChild(6).gameObject.SetActive(true);
+                    UI[5].transform.GetChild(6).gameObject.SetActive(true);
                     Tutorial_Panel[1] = true;
 
                     saveArray("tutorial_panel", Tutorial_Panel);
                 }
                 else
                 {
-                    UI[(5)].transform.GetChild(6).gameObject.SetActive(false);
+                    UI[5].transform.GetChild(6).gameObject.SetActive(false);
                 }
                 break;
 
@@ -744,23 +744,23 @@ public partial class GameController : MonoBehaviour
                     UpdateTutorial(3);
                 }
 
-                UI[(6)].SetActive(true);
+                UI[6].SetActive(true);
                 setButtonState();
                 // Picks the banner by the current game mode. An unknown mode leaves the banner as
                 // it was.
                 switch (currentGameMode)
                 {
                     case "Flappy":
-                        UI[(6)].transform.GetChild(4).GetComponent<Image>().sprite = GAME_MODE_BANNER[(0)];
-                        UI[(6)].transform.GetChild(4).transform.GetChild(0).GetComponent<Text>().text = currentGameMode;
+                        UI[6].transform.GetChild(4).GetComponent<Image>().sprite = GAME_MODE_BANNER[0];
+                        UI[6].transform.GetChild(4).transform.GetChild(0).GetComponent<Text>().text = currentGameMode;
                         break;
                     case "Drag":
-                        UI[(6)].transform.GetChild(4).GetComponent<Image>().sprite = GAME_MODE_BANNER[(1)];
-                        UI[(6)].transform.GetChild(4).transform.GetChild(0).GetComponent<Text>().text = currentGameMode;
+                        UI[6].transform.GetChild(4).GetComponent<Image>().sprite = GAME_MODE_BANNER[1];
+                        UI[6].transform.GetChild(4).transform.GetChild(0).GetComponent<Text>().text = currentGameMode;
                         break;
                     case "Jetpack":
-                        UI[(6)].transform.GetChild(4).GetComponent<Image>().sprite = GAME_MODE_BANNER[(2)];
-                        UI[(6)].transform.GetChild(4).transform.GetChild(0).GetComponent<Text>().text = currentGameMode;
+                        UI[6].transform.GetChild(4).GetComponent<Image>().sprite = GAME_MODE_BANNER[2];
+                        UI[6].transform.GetChild(4).transform.GetChild(0).GetComponent<Text>().text = currentGameMode;
                         break;
                     default:
                         Debug.Log("Game mode non trovata :(");
@@ -770,15 +770,15 @@ public partial class GameController : MonoBehaviour
                 break;
 
             case "OpzioniIntro":
-                UI[(7)].SetActive(true);
-                UI[(3)].SetActive(true);
+                UI[7].SetActive(true);
+                UI[3].SetActive(true);
                 break;
 
             case "NuovoLivello":
-                UI[(8)].SetActive(true);
+                UI[8].SetActive(true);
 
-                UI[(8)].transform.GetChild(2).GetComponent<Text>().text = Language.Get.Congratulazioni;
-                UI[(8)].transform.GetChild(3).GetComponent<Text>().text = Language.Get.Hai_raggiunto + loadInt("playerLevel") + "!";
+                UI[8].transform.GetChild(2).GetComponent<Text>().text = Language.Get.Congratulazioni;
+                UI[8].transform.GetChild(3).GetComponent<Text>().text = Language.Get.Hai_raggiunto + loadInt("playerLevel") + "!";
 
                 // Shows only the reward child that matches the new level. This covers levels 2 to
                 // 10; other levels show none of them.
@@ -786,41 +786,41 @@ public partial class GameController : MonoBehaviour
                 {
                     if (loadInt("playerLevel") == i)
                     {
-                        UI[(8)].transform.GetChild(4).transform.GetChild(i).gameObject.SetActive(true);
+                        UI[8].transform.GetChild(4).transform.GetChild(i).gameObject.SetActive(true);
                     }
                     else
                     { 
-                        UI[(8)].transform.GetChild(4).transform.GetChild(i).gameObject.SetActive(false);
+                        UI[8].transform.GetChild(4).transform.GetChild(i).gameObject.SetActive(false);
                     }
                 }
 
                 break;
             case "Opzioni":
-                UI[(9)].SetActive(true);
+                UI[9].SetActive(true);
                 break;
 
             case "Personaggi":
-                UI[(10)].SetActive(true);
+                UI[10].SetActive(true);
 
                 if (Tutorial_Panel[2] == false)
                 {
-                    UI[(10)].transform.GetChild(3).gameObject.SetActive(true);
+                    UI[10].transform.GetChild(3).gameObject.SetActive(true);
                     Tutorial_Panel[2] = true;
 
                     saveArray("tutorial_panel", Tutorial_Panel);
                 }
                 else
                 {
-                    UI[(10)].transform.GetChild(3).gameObject.SetActive(false);
+                    UI[10].transform.GetChild(3).gameObject.SetActive(false);
                 }
 
                 break;
             case "AdsTest":
-                UI[(11)].SetActive(true);
+                UI[11].SetActive(true);
                 break;
 
             case "Language":
-                UI[(12)].SetActive(true);
+                UI[12].SetActive(true);
                 break;
 
             default:
@@ -911,26 +911,26 @@ public partial class GameController : MonoBehaviour
         switch (typeSlot)
         {
             case 0:
-                _scoreUI[(0)].GetComponent<Text>().text = loadInt("playerLevel").ToString();
+                _scoreUI[0].GetComponent<Text>().text = loadInt("playerLevel").ToString();
                 break;
 
             case 1:
                 // Shows progress within the current level as a whole percent. For example, level 2
                 // with 63 exp gives (63−26)/(100−26)×100 = 50%.
-                _scoreUI[(1)].GetComponent<Text>().text = ((int)((Slider[0].GetComponent<Slider>().value - Slider[0].GetComponent<Slider>().minValue) / (Slider[0].GetComponent<Slider>().maxValue - Slider[0].GetComponent<Slider>().minValue) * 100)).ToString() + "%";
+                _scoreUI[1].GetComponent<Text>().text = ((int)((Slider[0].GetComponent<Slider>().value - Slider[0].GetComponent<Slider>().minValue) / (Slider[0].GetComponent<Slider>().maxValue - Slider[0].GetComponent<Slider>().minValue) * 100)).ToString() + "%";
                 break;
 
             case 2:
-                _scoreUI[(2)].GetComponent<Text>().text = loadInt("totalCoins").ToString();
+                _scoreUI[2].GetComponent<Text>().text = loadInt("totalCoins").ToString();
                 break;
 
             case 3:
 
-                _scoreUI[(3)].GetComponent<Text>().text = Background_Time.ToString();
+                _scoreUI[3].GetComponent<Text>().text = Background_Time.ToString();
                 break;
 
             case 4:
-                _scoreUI[(4)].GetComponent<Text>().text = loadInt("stars").ToString();
+                _scoreUI[4].GetComponent<Text>().text = loadInt("stars").ToString();
                 break;
             default: break;
         }

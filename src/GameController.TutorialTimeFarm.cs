@@ -194,7 +194,7 @@ public partial class GameController : MonoBehaviour
 
                 // At most 300 ticks are replayed, so a long absence costs at most 300 calls each
                 // to UpdateOrders and UpdateMarketSlot. A gap of 0 or 1 second replays nothing.
-                if(TIME_differnce > (300))  { TIME_differnce = 300;}
+                if(TIME_differnce > 300)  { TIME_differnce = 300;}
                  if (TIME_differnce > 1)
                 {
                     for (int i = 0; i < TIME_differnce; i++)

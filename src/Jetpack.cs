@@ -24,10 +24,10 @@ public class Jetpack : MonoBehaviour
     public Text LevelText;
     public Text EnergyText;
 
-    //#################### CLASSIC MODE CLASSIC MODE CLASSIC MODE CLASSIC MODE ###############
-    //#################### CLASSIC MODE ACTIVATION OBSTACLES PARAMETERS ######################
+    //#################### JETPACK MODE JETPACK MODE JETPACK MODE JETPACK MODE ###############
+    //#################### JETPACK MODE ACTIVATION OBSTACLES PARAMETERS ######################
 
-    int level;//grlvl 1 - 100 all the levels
+    int level;//level 1 - 100 all the levels
 
     /// <summary>
     /// This is only loaded and saved outside test mode. It goes up by one each second while this

@@ -94,17 +94,17 @@ namespace UnityEngine
 
             // Indices 0-2 enable background child 0, 3-5 child 1 and 6-8 child 2. Any other value
             // enables none, and Backgrounds needs at least three children.
-            int totalGameMode = GameController.instance.SHOP_Selected_Minim;
+            int selectedMinim = GameController.instance.SHOP_Selected_Minim;
 
-            if (totalGameMode == 0 || totalGameMode == 1 || totalGameMode == 2)
+            if (selectedMinim == 0 || selectedMinim == 1 || selectedMinim == 2)
             {
                 Backgrounds.transform.GetChild(0).gameObject.SetActive(true);
             }
-            if (totalGameMode == 3 || totalGameMode == 4 || totalGameMode == 5)
+            if (selectedMinim == 3 || selectedMinim == 4 || selectedMinim == 5)
             {
                 Backgrounds.transform.GetChild(1).gameObject.SetActive(true);
             }
-            if (totalGameMode == 6 || totalGameMode == 7 || totalGameMode == 8)
+            if (selectedMinim == 6 || selectedMinim == 7 || selectedMinim == 8)
             {
                 Backgrounds.transform.GetChild(2).gameObject.SetActive(true);
             }
@@ -215,7 +215,7 @@ namespace UnityEngine
             switch (other.tag)
             {
                 case "Coin":
-					Score = (Score + 1);
+					Score = Score + 1;
 					ScoreText.text = Score.ToString();
 					Destroy(other.gameObject);
 					if (AudioManager.instance != null)
