@@ -17,8 +17,8 @@ public partial class GameController : MonoBehaviour
 
     public int[] SlotType
     {
-        get { return _slotTypeTest; }
-        set { _slotTypeTest = value; }
+        get { return _slotType; }
+        set { _slotType = value; }
     }
 
     public string Game_Language

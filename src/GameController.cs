@@ -24,7 +24,7 @@ public partial class GameController : MonoBehaviour
     private int tutorial_level = 0;
     private string _game_language;
     private Item _temp___Item;
-    private int[] _slotTypeTest = new int[30];
+    private int[] _slotType = new int[30];
     public GameObject[] _priceText = new GameObject[30];
     public int[] _selectedSlot = { -1, -1 };
     private string panel_to_open = "null";
